@@ -1,4 +1,5 @@
 using System;
+using EVSANO.Core.Exceptions;
 using EVSANO.Core.Links;
 
 namespace EVSANO.Core.Example
@@ -21,6 +22,15 @@ namespace EVSANO.Core.Example
                 .AddQueryParam("sort", "name")
                 .ToString();
             Console.WriteLine(link);
+
+            try
+            {
+                throw new U1ValidationException("Validation", "Name must not be empty");
+            }
+            catch (U1Exception error)
+            {
+                Console.WriteLine("{0} {1}: {2}", error.GetHttpStatusCode(), error.Title, error.Message);
+            }
         }
     }
 }
